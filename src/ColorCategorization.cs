@@ -96,7 +96,7 @@ namespace ColorCategorization {
                     for (int k = 0; k < schemeCategories[j][i].Count; k++) {
                         // Colours are written as hex without the hash, tab-separated, one palette
                         // per line, matching what LoadColorsFromFile reads back.
-                        sb.Append((k > 0 ? "\t" : "") + ColorTranslator.ToHtml(schemeCategories[j][i][k]).Replace("#", ""));
+                        sb.Append((k > 0 ? "\t" : "") + (schemeCategories[j][i][k].ToArgb() & 0xFFFFFF).ToString("X6"));
                     }
                     sb.Append(Environment.NewLine);
                 }
