@@ -209,8 +209,8 @@ namespace ColorCategorization {
                     List<Color> color = schemeCategories[lastSchemeCategoryIndex][lastSchemeIndex];
                     schemeCategories[lastSchemeCategoryIndex].RemoveAt(lastSchemeIndex);
                     excludeList.RemoveAt(excludeList.Count - 1);
-                    // Steps back so the next NextScheme call lands on the restored palette.
-                    currentIndex--;
+                    // Goes back to the restored palette, so it is shown again.
+                    currentIndex = allColors.IndexOf(color);
                     picDesign.Invalidate();
                     SaveSchemes();
                 }
