@@ -95,7 +95,7 @@ public class JobTests : IDisposable {
     [Fact]
     public void ShowWrapsSwatchesIntoRowsSizedByTheSlider() {
         var form = Start(Red);
-        // 100px swatches 2px apart: three fit in the 321px box, the fourth starts a new row.
+        // 100px swatches 2px apart at the start: three fit in a row, the fourth starts the next.
         Assert.Equal(0xFFFF00, Pixel(form, 254, 50));
         Assert.Equal(0x880000, Pixel(form, 50, 152));
         All(form).OfType<TrackBar>().Single().Value = 10;
