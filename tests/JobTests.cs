@@ -43,8 +43,8 @@ public class JobTests : IDisposable {
 
     public void Dispose() {
         timer.Dispose();
-        // Finishing calls Application.Exit, whose quit message would end the next test's dialog.
-        if (messages.Contains("Finished!")) Application.Run();
+        // Takes the quit message that finishing's Application.Exit leaves, which would end the next test's dialog.
+        Application.DoEvents();
         Directory.Delete(dir, true);
     }
 
