@@ -20,6 +20,12 @@ public class JobTests : IDisposable {
     readonly Timer timer = new Timer { Interval = 50 };
     readonly List<string> messages = new List<string>();
 
+    /// <summary>
+    /// Starts Mono's timer thread now: the xunit runner's first timer comes as the process exits,
+    /// and starting that thread then sometimes aborts Mono after every test has passed.
+    /// </summary>
+    static JobTests() => new System.Threading.Timer(_ => { }, null, 0, -1).Dispose();
+
     public JobTests() {
         Directory.CreateDirectory(dir);
         paletteFile = Path.Combine(dir, "palettes.txt");
