@@ -13,7 +13,10 @@ namespace ColorCategorization {
         string[] categories;
         string colorsPath;
         string allColorsFile;
-        List<List<Color>> allColors;
+        /// <summary>
+        /// Stays empty when the file dialog is cancelled, so the run finishes at once.
+        /// </summary>
+        List<List<Color>> allColors = new List<List<Color>>();
         /// <summary>
         /// Indices into allColors already filed; the last entry is always the most recent move,
         /// which undo relies on.

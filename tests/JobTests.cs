@@ -19,6 +19,7 @@ public class JobTests : IDisposable {
     readonly string paletteFile;
     readonly Timer timer = new Timer { Interval = 50 };
     readonly List<string> messages = new List<string>();
+    bool cancel;
 
     /// <summary>
     /// Starts Mono's timer thread now: the xunit runner's first timer comes as the process exits,
@@ -38,7 +39,7 @@ public class JobTests : IDisposable {
             if (f is ColorCategorization.ColorCategorization) continue;
             if (f.ActiveControl is ComboBox fileName) {
                 fileName.Text = paletteFile;
-                ((Button)f.AcceptButton).PerformClick();
+                ((Button)(cancel ? f.CancelButton : f.AcceptButton)).PerformClick();
             } else {
                 // Mono's message box keeps its text in this field.
                 messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
@@ -85,6 +86,14 @@ public class JobTests : IDisposable {
         // The blank line of CategoryNames.txt gets no button; Cool has no file yet.
         Assert.Equal(new[] { "Skip", "Warm (2)", "Cool", "Neutral" }, Buttons(form));
         Assert.Equal(0xFF0000, Shown(form));
+    }
+
+    [Fact]
+    public void StartWithTheFileDialogCancelledFinishes() {
+        cancel = true;
+        var form = Start();
+        Assert.Equal(new[] { "Finished!" }, messages);
+        Assert.True(form.IsDisposed);
     }
 
     [Fact]
