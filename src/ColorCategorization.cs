@@ -212,6 +212,8 @@ namespace ColorCategorization {
                     List<Color> color = schemeCategories[lastSchemeCategoryIndex][lastSchemeIndex];
                     schemeCategories[lastSchemeCategoryIndex].RemoveAt(lastSchemeIndex);
                     excludeList.RemoveAt(excludeList.Count - 1);
+                    int numSchemes = schemeCategories[lastSchemeCategoryIndex].Count;
+                    pnlButtons.Controls.OfType<Button>().First(b => lastSchemeCategoryIndex.Equals(b.Tag)).Text = categories[lastSchemeCategoryIndex] + (numSchemes > 0 ? " (" + numSchemes + ")" : "");
                     // Goes back to the restored palette, so it is shown again.
                     currentIndex = allColors.IndexOf(color);
                     picDesign.Invalidate();
