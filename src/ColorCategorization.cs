@@ -181,7 +181,7 @@ namespace ColorCategorization {
             NextScheme();
         }
         private void picDesign_Paint(object sender, PaintEventArgs e) {
-            if (allColors == null || allColors.Count == 0) return;
+            if (allColors.Count == 0) return;
             if (this.currentIndex < 0 || this.currentIndex >= allColors.Count) return;
             int x = 0, y = 0;
             int SIZE = tbSIze.Value;
