@@ -10,7 +10,7 @@ namespace ColorCategorization {
         private System.Windows.Forms.Label lblFilename;
         private System.Windows.Forms.PictureBox picDesign;
         private System.Windows.Forms.SplitContainer container;
-        private System.Windows.Forms.TrackBar tbSIze;
+        private System.Windows.Forms.TrackBar tbSize;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -36,13 +36,13 @@ namespace ColorCategorization {
             this.lblFilename = new System.Windows.Forms.Label();
             this.picDesign = new System.Windows.Forms.PictureBox();
             this.container = new System.Windows.Forms.SplitContainer();
-            this.tbSIze = new System.Windows.Forms.TrackBar();
+            this.tbSize = new System.Windows.Forms.TrackBar();
             this.pnlButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picDesign)).BeginInit();
             this.container.Panel1.SuspendLayout();
             this.container.Panel2.SuspendLayout();
             this.container.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.tbSIze)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tbSize)).BeginInit();
             this.SuspendLayout();
             // 
             // pnlButtons
@@ -107,7 +107,7 @@ namespace ColorCategorization {
             // 
             // container.Panel1
             // 
-            this.container.Panel1.Controls.Add(this.tbSIze);
+            this.container.Panel1.Controls.Add(this.tbSize);
             this.container.Panel1.Controls.Add(this.picDesign);
             this.container.Panel1.Controls.Add(this.lblFilename);
             // 
@@ -118,18 +118,18 @@ namespace ColorCategorization {
             this.container.SplitterDistance = 321;
             this.container.TabIndex = 1;
             // 
-            // tbSIze
+            // tbSize
             // 
-            this.tbSIze.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.tbSIze.Location = new System.Drawing.Point(108, 585);
-            this.tbSIze.Maximum = 500;
-            this.tbSIze.Minimum = 10;
-            this.tbSIze.Name = "tbSIze";
-            this.tbSIze.Size = new System.Drawing.Size(213, 45);
-            this.tbSIze.TabIndex = 2;
-            this.tbSIze.TickFrequency = 10;
-            this.tbSIze.Value = 100;
-            this.tbSIze.Scroll += new System.EventHandler(this.tbSIze_Scroll);
+            this.tbSize.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.tbSize.Location = new System.Drawing.Point(108, 585);
+            this.tbSize.Maximum = 500;
+            this.tbSize.Minimum = 10;
+            this.tbSize.Name = "tbSize";
+            this.tbSize.Size = new System.Drawing.Size(213, 45);
+            this.tbSize.TabIndex = 2;
+            this.tbSize.TickFrequency = 10;
+            this.tbSize.Value = 100;
+            this.tbSize.Scroll += new System.EventHandler(this.tbSize_Scroll);
             // 
             // ColorCategorization
             // 
@@ -149,7 +149,7 @@ namespace ColorCategorization {
             this.container.Panel1.PerformLayout();
             this.container.Panel2.ResumeLayout(false);
             this.container.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.tbSIze)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tbSize)).EndInit();
             this.ResumeLayout(false);
         }
 

@@ -184,7 +184,7 @@ namespace ColorCategorization {
             if (allColors.Count == 0) return;
             if (this.currentIndex < 0 || this.currentIndex >= allColors.Count) return;
             int x = 0, y = 0;
-            int SIZE = tbSIze.Value;
+            int SIZE = tbSize.Value;
             int SPACER = 2;
             for (int i = 0; i < allColors[this.currentIndex].Count; i++) {
                 Color color = allColors[this.currentIndex][i];
@@ -200,7 +200,7 @@ namespace ColorCategorization {
             }
         }
 
-        private void tbSIze_Scroll(object sender, EventArgs e) {
+        private void tbSize_Scroll(object sender, EventArgs e) {
             this.picDesign.Invalidate();
         }
 
