@@ -43,10 +43,9 @@ namespace ColorCategorization {
             LoadSchemeColors(categories);
             for (int i = 0; i < categories.Length; i++) {
                 if (categories[i].Trim() == "") continue;
-                int numSchemes = 0;
                 // Captured by the click handler below, so each button keeps its own count across
                 // clicks.
-                numSchemes = schemeCategories[i].Count;
+                int numSchemes = schemeCategories[i].Count;
                 Button btn = new Button();
                 btn.AutoSize = false;
                 btn.Width = 100;
@@ -63,7 +62,7 @@ namespace ColorCategorization {
                     MoveScheme(currentIndex, schemeCategories[index]);
                     NextScheme();
                     numSchemes = schemeCategories[index].Count;
-                    btn.Text = categories[(int)btn.Tag] + (numSchemes > 0 ? " (" + numSchemes + ")" : "");
+                    btn.Text = categories[index] + (numSchemes > 0 ? " (" + numSchemes + ")" : "");
                     SaveSchemes();
                 };
                 this.pnlButtons.Controls.Add(btn);
