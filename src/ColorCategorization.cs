@@ -208,13 +208,13 @@ namespace ColorCategorization {
                 // Undo only works if the palette is still at the recorded position; a second Z
                 // finds the count back at that position and does nothing.
                 if (schemeCategories[lastSchemeCategoryIndex].Count > lastSchemeIndex) {
-                    List<Color> color = schemeCategories[lastSchemeCategoryIndex][lastSchemeIndex];
+                    List<Color> scheme = schemeCategories[lastSchemeCategoryIndex][lastSchemeIndex];
                     schemeCategories[lastSchemeCategoryIndex].RemoveAt(lastSchemeIndex);
                     excludeList.RemoveAt(excludeList.Count - 1);
                     int numSchemes = schemeCategories[lastSchemeCategoryIndex].Count;
                     pnlButtons.Controls.OfType<Button>().First(b => lastSchemeCategoryIndex.Equals(b.Tag)).Text = categories[lastSchemeCategoryIndex] + (numSchemes > 0 ? " (" + numSchemes + ")" : "");
                     // Goes back to the restored palette, so it is shown again.
-                    currentIndex = allColors.IndexOf(color);
+                    currentIndex = allColors.IndexOf(scheme);
                     picDesign.Invalidate();
                     SaveSchemes();
                 }
